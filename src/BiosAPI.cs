@@ -110,6 +110,10 @@ namespace elDiag
 		/// </summary>
 		public void Init()
 		{
+			DriverExists = CheckFile( FileDriver );
+			ApiDllExists = CheckFile( FileApiDll );
+			FunDllExists = CheckFile( FileFunDll );
+
 			if( General.CheckApiSupport() == true )
 			{
 				BapiSupported = true;

@@ -1,0 +1,72 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+// One window at a time: the tests share the settings and the board file's variable.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace elDiag.Tests
+{
+    /// <summary>
+    /// Writes a board file for the driver stand-in and opens the main window on it.
+    /// </summary>
+    static class Board
+    {
+        /// <summary>The keys that the probe asks: API, sensor count, PWRCTRL and S-USV.</summary>
+        public static readonly string[] Probe = { "0 0 01 00 01 00", "0x2000 0 00 00 00 00", "0x4000 0 01 02 03", "0x5000 2 01 05" };
+
+        public static string Write(params string[] lines)
+        {
+            string path = Path.GetTempFileName();
+            File.WriteAllLines(path, lines);
+            Environment.SetEnvironmentVariable("TCBADEV_BOARD", path);
+            return path;
+        }
+
+        public static FormHWMonitor Open(params string[] lines)
+        {
+            Write(Probe.Concat(lines).ToArray());
+            FormHWMonitor f = new FormHWMonitor();
+            f.Show();
+            return f;
+        }
+
+        public static T Find<T>(Control parent, string name) where T : Control
+        {
+            return (T)parent.Controls.Find(name, true)[0];
+        }
+
+        public static string Value(Control parent, string list, string name)
+        {
+            return Find<ListView>(parent, list).Items.Cast<ListViewItem>().First(i => i.Text == name).SubItems[1].Text;
+        }
+
+        public static string Log(Control f)
+        {
+            return Find<TextBox>(f, "tbLog").Text;
+        }
+
+        /// <summary>
+        /// Opens Setup from the menu; once the dialog shows, changes its fields and presses Save.
+        /// </summary>
+        public static void Setup(FormHWMonitor f, Action<Option> change)
+        {
+            using (Timer t = new Timer { Interval = 200 })
+            {
+                t.Tick += delegate
+                {
+                    Option o = Application.OpenForms.OfType<Option>().FirstOrDefault();
+                    if (o == null || !o.Visible)
+                        return;
+                    t.Stop();
+                    change(o);
+                    Find<Button>(o, "bSave").PerformClick();
+                };
+                t.Start();
+                f.MainMenuStrip.Items["miSetup"].PerformClick();
+            }
+        }
+    }
+}
