@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Windows.Forms;
 
@@ -55,6 +56,158 @@ namespace elDiag
                 AddRow(lvGeneral, "BIOS", () => g.GetBiosName().ToString());
                 AddRow(lvGeneral, "BIOS Type", () => g.GetBiosName().Type);
             }
+            if (api.HwMonSupported)
+                FillSensors();
+            if (api.IsPWRCTRLSupported)
+            {
+                BiosAPI.PwrServiceCl p = api.PWRCTRL;
+                AddRow(lvPwrctrl, "Bootloader Revision", () => p.GetBootloaderRevision().ToString());
+                AddRow(lvPwrctrl, "Firmware Revision", () => p.GetFirmwareRevision().ToString());
+                AddRow(lvPwrctrl, "Board Position", p.GetBoardPosition);
+                AddRow(lvPwrctrl, "Device ID", p.GetDeviceID);
+                AddRow(lvPwrctrl, "Operating Time", p.GetOperatingTime);
+                AddRow(lvPwrctrl, "Min Temperature", p.GetMinTemperatur);
+                AddRow(lvPwrctrl, "Max Temperature", p.GetMaxTemperatur);
+                AddRow(lvPwrctrl, "Min Voltage", p.GetMinVoltage);
+                AddRow(lvPwrctrl, "Max Voltage", p.GetMaxVoltage);
+                AddRow(lvPwrctrl, "Serial Number", p.GetSerialNumber);
+                AddRow(lvPwrctrl, "Boot Count", p.GetBootCount);
+                AddRow(lvPwrctrl, "Production Date", p.GetProductionDate);
+                AddRow(lvPwrctrl, "Last Shutdown", () =>
+                {
+                    ShutdownDump d = p.GetLastShutdownDump();
+                    return d.ToString() + " (last: " + (ShutdownDumps)d.LastState + ", current: " + (ShutdownDumps)d.CurrentState + ")";
+                });
+                AddRow(lvPwrctrl, "Test Count", p.GetTestCount);
+                AddRow(lvPwrctrl, "Test Number", p.GetTestNumber);
+            }
+            pSusv.Visible = api.IsUpsSupported;
+            if (api.IsUpsSupported)
+                FillSusv();
+            ApplySettings();
+        }
+
+        /// <summary>
+        /// Starts the refresh timers with the intervals from Setup, in seconds; 0 means off.
+        /// </summary>
+        private void ApplySettings()
+        {
+            SetTimer(tSensor, api.HwMonSupported, (int)Properties.Settings.Default.IntervalSensor * 1000);
+            SetTimer(tSusv, api.IsUpsSupported, (int)Properties.Settings.Default.IntervalSusv * 1000);
+        }
+
+        /// <summary>
+        /// Stops the timer, then starts it anew when it is on, so a new interval counts from now.
+        /// </summary>
+        private static void SetTimer(Timer t, bool on, int ms)
+        {
+            t.Enabled = false;
+            if (on && ms > 0)
+            {
+                t.Interval = ms;
+                t.Enabled = true;
+            }
+        }
+
+        /// <summary>
+        /// Reads every sensor: the first, then enumSensor until it returns false.
+        /// </summary>
+        private List<SensorInfo> ReadSensors()
+        {
+            List<SensorInfo> sensors = new List<SensorInfo>();
+            SensorInfo si = api.HwMon.getFirstSensor();
+            do
+            {
+                sensors.Add(si);
+            }
+            while (api.HwMon.enumSensor(ref si));
+            return sensors;
+        }
+
+        private void FillSensors()
+        {
+            lvSensors.BeginUpdate();
+            lvSensors.Items.Clear();
+            try
+            {
+                foreach (SensorInfo si in ReadSensors())
+                {
+                    lvSensors.Items.Add(new ListViewItem(new string[] { si.desc, si.eType.ToString(), si.eLocation.ToString(),
+                        si.readVal.value.ToString(), si.readVal.status.ToString("X"), si.nomVal.value.ToString(),
+                        si.minVal.value.ToString(), si.maxVal.value.ToString() }));
+                }
+            }
+            catch (BiosAPIExeption ex)
+            {
+                Log("Sensors: " + ex.Message);
+            }
+            lvSensors.EndUpdate();
+        }
+
+        private void FillSusv()
+        {
+            BiosAPI.UPSCl u = api.S_UPS;
+            lvSusv.BeginUpdate();
+            lvSusv.Items.Clear();
+            AddRow(lvSusv, "State", () => ((UpsStates)u.GetState()).ToString());
+            AddRow(lvSusv, "Revision", () => u.GetRevision().ToString());
+            AddRow(lvSusv, "Power Fail Count", () => u.GetCount().ToString());
+            AddRow(lvSusv, "Power Fail Times", () => u.GetTimes().ToString());
+            AddRow(lvSusv, "Shutdown Type", () => u.GetShutdownType().ToString());
+            AddRow(lvSusv, "Active Count", u.GetActiveCount);
+            AddRow(lvSusv, "Power Fail State", u.GetPwrFailState);
+            AddRow(lvSusv, "Test Result", u.GetTestResult);
+            AddRow(lvSusv, "GPIO Pin", () => u.GetGpioPin().ToString());
+            lvSusv.EndUpdate();
+        }
+
+        private void tSensor_Tick(object sender, EventArgs e)
+        {
+            FillSensors();
+        }
+
+        private void tSusv_Tick(object sender, EventArgs e)
+        {
+            FillSusv();
+        }
+
+        private void cbSusvEnable_CheckedChanged(object sender, EventArgs e)
+        {
+            Send("SetUps", () => "sent " + api.S_UPS.SetUps(cbSusvEnable.Checked));
+        }
+
+        private void bSetShutdownType_Click(object sender, EventArgs e)
+        {
+            byte type = (byte)nudShutdownType.Value;
+            Send("SetShutdownType", () =>
+            {
+                api.S_UPS.SetShutdownType(type);
+                return "sent " + type;
+            });
+        }
+
+        private void bCapacityTest_Click(object sender, EventArgs e)
+        {
+            Send("TestUps", () =>
+            {
+                api.S_UPS.TestUps();
+                return "capacity test started";
+            });
+        }
+
+        /// <summary>
+        /// Runs an S-USV command and logs what it sent, or the driver's error.
+        /// </summary>
+        private void Send(string name, Func<string> send)
+        {
+            try
+            {
+                Log(name + ": " + send());
+            }
+            catch (BiosAPIExeption ex)
+            {
+                Log(name + ": " + ex.Message);
+            }
         }
 
         /// <summary>
@@ -92,6 +245,7 @@ namespace elDiag
             {
                 option.ShowDialog(this);
             }
+            ApplySettings();
         }
 
         private void miUserManual_Click(object sender, EventArgs e)

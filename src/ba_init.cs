@@ -33,12 +33,12 @@ namespace elDiag
         public Int16 status;/* Associated status			*/
 
         /// <summary>
-        /// Reads from nPos, so bIn must hold bytes past nPos for both reads.
+        /// The record at nPos is a 16-bit value, a 16-bit status at nPos + 2 and 4 reserved bytes.
         /// </summary>
         public InfoValue(byte[] bIn, int nPos)
         {
             value =  BitConverter.ToInt16(bIn, nPos);
-            status =  BitConverter.ToInt16(bIn, nPos + 1);
+            status =  BitConverter.ToInt16(bIn, nPos + 2);
         }	
 	};
 

@@ -1,6 +1,9 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Text;
+using System.Threading;
+using Timer = System.Windows.Forms.Timer;
 using System.Windows.Forms;
 using Xunit;
 
@@ -31,6 +34,36 @@ namespace elDiag.Tests
             FormHWMonitor f = new FormHWMonitor();
             f.Show();
             return f;
+        }
+
+        /// <summary>
+        /// A 56-byte sensor record at that index, with nominal 50, min 10 and max 90.
+        /// </summary>
+        public static string Sensor(int index, int type, int location, short value, short status, string desc)
+        {
+            byte[] b = new byte[56];
+            BitConverter.GetBytes(type).CopyTo(b, 0);
+            BitConverter.GetBytes(location).CopyTo(b, 4);
+            BitConverter.GetBytes(value).CopyTo(b, 8);
+            BitConverter.GetBytes(status).CopyTo(b, 10);
+            BitConverter.GetBytes((short)50).CopyTo(b, 16);
+            BitConverter.GetBytes((short)10).CopyTo(b, 24);
+            BitConverter.GetBytes((short)90).CopyTo(b, 32);
+            Encoding.ASCII.GetBytes(desc).CopyTo(b, 44);
+            return "0x2000 " + index + " " + BitConverter.ToString(b).Replace('-', ' ');
+        }
+
+        /// <summary>
+        /// Runs the window's message loop, and so its timers, until done() or five seconds.
+        /// </summary>
+        public static void Wait(Func<bool> done)
+        {
+            DateTime end = DateTime.Now.AddSeconds(5);
+            while (!done() && DateTime.Now < end)
+            {
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
         }
 
         public static T Find<T>(Control parent, string name) where T : Control
