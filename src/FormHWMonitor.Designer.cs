@@ -31,6 +31,10 @@ namespace elDiag
             this.components = new System.ComponentModel.Container();
             this.msMain = new System.Windows.Forms.MenuStrip();
             this.miFile = new System.Windows.Forms.ToolStripMenuItem();
+            this.miSaveReport = new System.Windows.Forms.ToolStripMenuItem();
+            this.miSaveCmos = new System.Windows.Forms.ToolStripMenuItem();
+            this.miTemperatureLogging = new System.Windows.Forms.ToolStripMenuItem();
+            this.tssFile = new System.Windows.Forms.ToolStripSeparator();
             this.miExit = new System.Windows.Forms.ToolStripMenuItem();
             this.miSetup = new System.Windows.Forms.ToolStripMenuItem();
             this.miHelp = new System.Windows.Forms.ToolStripMenuItem();
@@ -64,7 +68,13 @@ namespace elDiag
             this.nudShutdownType = new System.Windows.Forms.NumericUpDown();
             this.bSetShutdownType = new System.Windows.Forms.Button();
             this.bCapacityTest = new System.Windows.Forms.Button();
+            this.pCpu = new System.Windows.Forms.Panel();
+            this.lCpu = new System.Windows.Forms.Label();
+            this.pbCpu = new System.Windows.Forms.ProgressBar();
             this.tbLog = new System.Windows.Forms.TextBox();
+            this.tAutoReport = new System.Windows.Forms.Timer(this.components);
+            this.tTemperatureLogging = new System.Windows.Forms.Timer(this.components);
+            this.tCpu = new System.Windows.Forms.Timer(this.components);
             this.tSensor = new System.Windows.Forms.Timer(this.components);
             this.tSusv = new System.Windows.Forms.Timer(this.components);
             this.msMain.SuspendLayout();
@@ -74,6 +84,7 @@ namespace elDiag
             this.tpPwrctrl.SuspendLayout();
             this.tpSusv.SuspendLayout();
             this.pSusv.SuspendLayout();
+            this.pCpu.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.nudShutdownType)).BeginInit();
             this.SuspendLayout();
             // 
@@ -91,9 +102,36 @@ namespace elDiag
             // miFile
             // 
             this.miFile.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.miSaveReport,
+            this.miSaveCmos,
+            this.miTemperatureLogging,
+            this.tssFile,
             this.miExit});
             this.miFile.Name = "miFile";
             this.miFile.Text = "&File";
+            // 
+            // miSaveReport
+            // 
+            this.miSaveReport.Name = "miSaveReport";
+            this.miSaveReport.Text = "Save &Report";
+            this.miSaveReport.Click += new System.EventHandler(this.miSaveReport_Click);
+            // 
+            // miSaveCmos
+            // 
+            this.miSaveCmos.Name = "miSaveCmos";
+            this.miSaveCmos.Text = "Save &CMOS";
+            this.miSaveCmos.Click += new System.EventHandler(this.miSaveCmos_Click);
+            // 
+            // miTemperatureLogging
+            // 
+            this.miTemperatureLogging.CheckOnClick = true;
+            this.miTemperatureLogging.Name = "miTemperatureLogging";
+            this.miTemperatureLogging.Text = "&Temperature Logging";
+            this.miTemperatureLogging.CheckedChanged += new System.EventHandler(this.miTemperatureLogging_CheckedChanged);
+            // 
+            // tssFile
+            // 
+            this.tssFile.Name = "tssFile";
             // 
             // miExit
             // 
@@ -350,6 +388,32 @@ namespace elDiag
             this.bCapacityTest.UseVisualStyleBackColor = true;
             this.bCapacityTest.Click += new System.EventHandler(this.bCapacityTest_Click);
             // 
+            // pCpu
+            // 
+            this.pCpu.Controls.Add(this.lCpu);
+            this.pCpu.Controls.Add(this.pbCpu);
+            this.pCpu.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.pCpu.Name = "pCpu";
+            this.pCpu.Size = new System.Drawing.Size(640, 28);
+            this.pCpu.TabIndex = 3;
+            this.pCpu.Visible = false;
+            // 
+            // lCpu
+            // 
+            this.lCpu.AutoSize = true;
+            this.lCpu.Location = new System.Drawing.Point(8, 8);
+            this.lCpu.Name = "lCpu";
+            this.lCpu.Size = new System.Drawing.Size(60, 13);
+            this.lCpu.TabIndex = 0;
+            this.lCpu.Text = "CPU";
+            // 
+            // pbCpu
+            // 
+            this.pbCpu.Location = new System.Drawing.Point(100, 4);
+            this.pbCpu.Name = "pbCpu";
+            this.pbCpu.Size = new System.Drawing.Size(200, 20);
+            this.pbCpu.TabIndex = 1;
+            // 
             // tbLog
             // 
             this.tbLog.Dock = System.Windows.Forms.DockStyle.Bottom;
@@ -360,6 +424,18 @@ namespace elDiag
             this.tbLog.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
             this.tbLog.Size = new System.Drawing.Size(640, 120);
             this.tbLog.TabIndex = 2;
+            // 
+            // tAutoReport
+            // 
+            this.tAutoReport.Tick += new System.EventHandler(this.tAutoReport_Tick);
+            // 
+            // tTemperatureLogging
+            // 
+            this.tTemperatureLogging.Tick += new System.EventHandler(this.tTemperatureLogging_Tick);
+            // 
+            // tCpu
+            // 
+            this.tCpu.Tick += new System.EventHandler(this.tCpu_Tick);
             // 
             // tSensor
             // 
@@ -375,6 +451,7 @@ namespace elDiag
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(640, 480);
             this.Controls.Add(this.tcMain);
+            this.Controls.Add(this.pCpu);
             this.Controls.Add(this.tbLog);
             this.Controls.Add(this.msMain);
             this.MainMenuStrip = this.msMain;
@@ -390,6 +467,8 @@ namespace elDiag
             this.pSusv.ResumeLayout(false);
             this.pSusv.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.nudShutdownType)).EndInit();
+            this.pCpu.ResumeLayout(false);
+            this.pCpu.PerformLayout();
             this.ResumeLayout(false);
             this.PerformLayout();
 
@@ -399,6 +478,10 @@ namespace elDiag
 
         private System.Windows.Forms.MenuStrip msMain;
         private System.Windows.Forms.ToolStripMenuItem miFile;
+        private System.Windows.Forms.ToolStripMenuItem miSaveReport;
+        private System.Windows.Forms.ToolStripMenuItem miSaveCmos;
+        private System.Windows.Forms.ToolStripMenuItem miTemperatureLogging;
+        private System.Windows.Forms.ToolStripSeparator tssFile;
         private System.Windows.Forms.ToolStripMenuItem miExit;
         private System.Windows.Forms.ToolStripMenuItem miSetup;
         private System.Windows.Forms.ToolStripMenuItem miHelp;
@@ -432,7 +515,13 @@ namespace elDiag
         private System.Windows.Forms.NumericUpDown nudShutdownType;
         private System.Windows.Forms.Button bSetShutdownType;
         private System.Windows.Forms.Button bCapacityTest;
+        private System.Windows.Forms.Panel pCpu;
+        private System.Windows.Forms.Label lCpu;
+        private System.Windows.Forms.ProgressBar pbCpu;
         private System.Windows.Forms.TextBox tbLog;
+        private System.Windows.Forms.Timer tAutoReport;
+        private System.Windows.Forms.Timer tTemperatureLogging;
+        private System.Windows.Forms.Timer tCpu;
         private System.Windows.Forms.Timer tSensor;
         private System.Windows.Forms.Timer tSusv;
     }

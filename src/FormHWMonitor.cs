@@ -1,6 +1,9 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.IO;
+using System.Linq;
+using System.Text;
 using System.Windows.Forms;
 
 namespace elDiag
@@ -12,6 +15,7 @@ namespace elDiag
     public partial class FormHWMonitor : Form
     {
         private BiosAPI api = new BiosAPI();
+        private PerformanceCounter cpuCounter;
 
         public FormHWMonitor()
         {
@@ -81,6 +85,7 @@ namespace elDiag
                 AddRow(lvPwrctrl, "Test Count", p.GetTestCount);
                 AddRow(lvPwrctrl, "Test Number", p.GetTestNumber);
             }
+            miTemperatureLogging.Enabled = api.HwMonSupported;
             pSusv.Visible = api.IsUpsSupported;
             if (api.IsUpsSupported)
                 FillSusv();
@@ -88,12 +93,53 @@ namespace elDiag
         }
 
         /// <summary>
-        /// Starts the refresh timers with the intervals from Setup, in seconds; 0 means off.
+        /// Starts the timers with the settings from Setup. The refresh intervals are in seconds,
+        /// 0 meaning off.
         /// </summary>
         private void ApplySettings()
         {
             SetTimer(tSensor, api.HwMonSupported, (int)Properties.Settings.Default.IntervalSensor * 1000);
             SetTimer(tSusv, api.IsUpsSupported, (int)Properties.Settings.Default.IntervalSusv * 1000);
+            SetTimer(tAutoReport, Properties.Settings.Default.AutoReportEnable,
+                IntervalMs(Properties.Settings.Default.AutoReportInterval, Properties.Settings.Default.AutoReportIntervalType));
+            ApplyTemperatureLogging();
+            pCpu.Visible = Properties.Settings.Default.CpuUsage;
+            SetTimer(tCpu, Properties.Settings.Default.CpuUsage, 1000);
+        }
+
+        private void ApplyTemperatureLogging()
+        {
+            SetTimer(tTemperatureLogging, miTemperatureLogging.Checked,
+                IntervalMs(Properties.Settings.Default.TemperatureLoggingInterval, Properties.Settings.Default.TemperatureLoggingIntervalType));
+        }
+
+        /// <summary>
+        /// An interval of the type "sec", "min" or "hour", as Setup stores it, in milliseconds.
+        /// </summary>
+        private static int IntervalMs(int value, string type)
+        {
+            switch (type)
+            {
+                case "hour":
+                    return value * 3600000;
+                case "min":
+                    return value * 60000;
+                default:
+                    return value * 1000;
+            }
+        }
+
+        /// <summary>
+        /// An empty or missing folder means the current directory, as in Setup.
+        /// </summary>
+        private static string Folder(string path)
+        {
+            return Directory.Exists(path) ? path : Directory.GetCurrentDirectory();
+        }
+
+        private static string Stamp()
+        {
+            return DateTime.Now.ToString("yyyyMMdd_HHmmss");
         }
 
         /// <summary>
@@ -232,6 +278,98 @@ namespace elDiag
         private void Log(string s)
         {
             tbLog.AppendText(s.TrimEnd('\r', '\n') + Environment.NewLine);
+        }
+
+        /// <summary>
+        /// Writes every page: its title, then one line per row with the columns separated by tabs.
+        /// </summary>
+        private void SaveReport()
+        {
+            string path = Path.Combine(Folder(Properties.Settings.Default.DataPath), "elDiag_" + Stamp() + ".txt");
+            try
+            {
+                using (StreamWriter w = new StreamWriter(path))
+                {
+                    foreach (TabPage page in tcMain.TabPages)
+                    {
+                        w.WriteLine(page.Text);
+                        foreach (ListViewItem item in page.Controls.OfType<ListView>().SelectMany(lv => lv.Items.Cast<ListViewItem>()))
+                        {
+                            w.WriteLine(string.Join("\t", item.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(sub => sub.Text)));
+                        }
+                    }
+                }
+                Log("Report saved: " + path);
+            }
+            catch (IOException ex)
+            {
+                Log(ex.Message);
+            }
+        }
+
+        private void miSaveReport_Click(object sender, EventArgs e)
+        {
+            SaveReport();
+        }
+
+        private void tAutoReport_Tick(object sender, EventArgs e)
+        {
+            SaveReport();
+        }
+
+        private void miSaveCmos_Click(object sender, EventArgs e)
+        {
+            string path = Path.Combine(Folder(Properties.Settings.Default.DataPath), "cmos_" + Stamp() + ".cms");
+            try
+            {
+                File.WriteAllBytes(path, api.General.GetCmos());
+                Log("CMOS saved: " + path);
+            }
+            catch (BiosAPIExeption ex)
+            {
+                Log("Save CMOS: " + ex.Message);
+            }
+        }
+
+        private void miTemperatureLogging_CheckedChanged(object sender, EventArgs e)
+        {
+            ApplyTemperatureLogging();
+        }
+
+        /// <summary>
+        /// Appends a time stamp, then the description and value of each temperature sensor.
+        /// </summary>
+        private void tTemperatureLogging_Tick(object sender, EventArgs e)
+        {
+            StringBuilder line = new StringBuilder(DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
+            try
+            {
+                foreach (SensorInfo si in ReadSensors().Where(si => si.eType == ProbeType.PROBE_TEMPERATURE))
+                {
+                    line.Append("\t" + si.desc + "\t" + si.readVal.value);
+                }
+                string path = Path.Combine(Folder(Properties.Settings.Default.TemperatureLoggingIntervalPath), "Temperature.log");
+                File.AppendAllText(path, line + Environment.NewLine);
+            }
+            catch (BiosAPIExeption ex)
+            {
+                Log("Temperature logging: " + ex.Message);
+            }
+            catch (IOException ex)
+            {
+                Log(ex.Message);
+            }
+        }
+
+        private void tCpu_Tick(object sender, EventArgs e)
+        {
+            if (cpuCounter == null)
+            {
+                cpuCounter = new PerformanceCounter("Processor", "% Processor Time", "_Total");
+            }
+            int load = (int)Math.Min(100, cpuCounter.NextValue());
+            pbCpu.Value = load;
+            lCpu.Text = "CPU " + load + " %";
         }
 
         private void miExit_Click(object sender, EventArgs e)

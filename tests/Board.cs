@@ -13,6 +13,17 @@ using Xunit;
 namespace elDiag.Tests
 {
     /// <summary>
+    /// Each test starts from the default settings, whatever an earlier Setup saved.
+    /// </summary>
+    public abstract class WindowTest
+    {
+        protected WindowTest()
+        {
+            Properties.Settings.Default.Reset();
+        }
+    }
+
+    /// <summary>
     /// Writes a board file for the driver stand-in and opens the main window on it.
     /// </summary>
     static class Board

@@ -6,7 +6,7 @@ using Xunit;
 
 namespace elDiag.Tests
 {
-    public class PageTests
+    public class PageTests : WindowTest
     {
         static string[] Cells(ListViewItem item)
         {

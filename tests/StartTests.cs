@@ -5,13 +5,11 @@ using Xunit;
 
 namespace elDiag.Tests
 {
-    public class StartTests
+    public class StartTests : WindowTest
     {
         [Fact]
         public void ProbeOfAFullBoardSetsSupportAndFillsGeneral()
         {
-            Properties.Settings.Default.SensorSupport = false;
-            Properties.Settings.Default.SusvSupport = false;
             using (FormHWMonitor f = Board.Open())
             {
                 Assert.True(Properties.Settings.Default.SensorSupport);
@@ -67,9 +65,6 @@ namespace elDiag.Tests
         public void SetupSavesTheChangedFields()
         {
             string dir = Path.GetTempPath();
-            Properties.Settings.Default.DataPath = "";
-            Properties.Settings.Default.IntervalSensor = 1;
-            Properties.Settings.Default.AutoReportEnable = false;
             using (FormHWMonitor f = Board.Open())
             {
                 Board.Setup(f, o =>
