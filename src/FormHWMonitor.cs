@@ -85,6 +85,7 @@ namespace elDiag
                 AddRow(lvPwrctrl, "Test Count", p.GetTestCount);
                 AddRow(lvPwrctrl, "Test Number", p.GetTestNumber);
             }
+            miSaveCmos.Enabled = api.BapiSupported;
             miTemperatureLogging.Enabled = api.HwMonSupported;
             pSusv.Visible = api.IsUpsSupported;
             if (api.IsUpsSupported)
