@@ -51,14 +51,16 @@ namespace elDiag
             if (api.BapiSupported)
             {
                 BiosAPI.GeneralCl g = api.General;
+                // GetBiosName does not throw, so one read serves both rows.
+                BiosInfo bios = g.GetBiosName();
                 AddRow(lvGeneral, "DLL Version", () => g.GetDllVersion().ToString());
                 AddRow(lvGeneral, "Function DLL Version", () => g.GetFunDllVersion().ToString());
                 AddRow(lvGeneral, "Driver Version", () => g.GetDrvVersion().ToString());
                 AddRow(lvGeneral, "API Version", () => g.GetApiVersion().ToString());
                 AddRow(lvGeneral, "Mainboard Type", () => g.GetMainboardType().TrimEnd('\0'));
                 AddRow(lvGeneral, "Board", () => g.GetBoardInformation().ToString());
-                AddRow(lvGeneral, "BIOS", () => g.GetBiosName().ToString());
-                AddRow(lvGeneral, "BIOS Type", () => g.GetBiosName().Type);
+                AddRow(lvGeneral, "BIOS", () => bios.ToString());
+                AddRow(lvGeneral, "BIOS Type", () => bios.Type);
             }
             if (api.HwMonSupported)
                 FillSensors();
@@ -138,9 +140,12 @@ namespace elDiag
             return Directory.Exists(path) ? path : Directory.GetCurrentDirectory();
         }
 
-        private static string Stamp()
+        /// <summary>
+        /// A time-stamped file in the report folder set in Setup.
+        /// </summary>
+        private static string DataFile(string prefix, string extension)
         {
-            return DateTime.Now.ToString("yyyyMMdd_HHmmss");
+            return Path.Combine(Folder(Properties.Settings.Default.DataPath), prefix + DateTime.Now.ToString("yyyyMMdd_HHmmss") + extension);
         }
 
         /// <summary>
@@ -286,7 +291,7 @@ namespace elDiag
         /// </summary>
         private void SaveReport()
         {
-            string path = Path.Combine(Folder(Properties.Settings.Default.DataPath), "elDiag_" + Stamp() + ".txt");
+            string path = DataFile("elDiag_", ".txt");
             try
             {
                 using (StreamWriter w = new StreamWriter(path))
@@ -320,7 +325,7 @@ namespace elDiag
 
         private void miSaveCmos_Click(object sender, EventArgs e)
         {
-            string path = Path.Combine(Folder(Properties.Settings.Default.DataPath), "cmos_" + Stamp() + ".cms");
+            string path = DataFile("cmos_", ".cms");
             try
             {
                 File.WriteAllBytes(path, api.General.GetCmos());

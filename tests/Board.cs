@@ -31,17 +31,14 @@ namespace elDiag.Tests
         /// <summary>The keys that the probe asks: API, sensor count, PWRCTRL and S-USV.</summary>
         public static readonly string[] Probe = { "0 0 01 00 01 00", "0x2000 0 00 00 00 00", "0x4000 0 01 02 03", "0x5000 2 01 05" };
 
-        public static string Write(params string[] lines)
-        {
-            string path = Path.GetTempFileName();
-            File.WriteAllLines(path, lines);
-            Environment.SetEnvironmentVariable("TCBADEV_BOARD", path);
-            return path;
-        }
-
+        /// <summary>
+        /// Writes the probe's keys and these lines to a new board file, then opens the window.
+        /// </summary>
         public static FormHWMonitor Open(params string[] lines)
         {
-            Write(Probe.Concat(lines).ToArray());
+            string path = Path.GetTempFileName();
+            File.WriteAllLines(path, Probe.Concat(lines));
+            Environment.SetEnvironmentVariable("TCBADEV_BOARD", path);
             FormHWMonitor f = new FormHWMonitor();
             f.Show();
             return f;
