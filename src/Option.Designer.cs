@@ -45,6 +45,7 @@ namespace elDiag
             this.rbHour1 = new System.Windows.Forms.RadioButton();
             this.rbMinute1 = new System.Windows.Forms.RadioButton();
             this.rbSecond1 = new System.Windows.Forms.RadioButton();
+            this.pTempLoggingInterval = new System.Windows.Forms.Panel();
             this.nudTempLoggingInterval = new System.Windows.Forms.NumericUpDown();
             this.label3 = new System.Windows.Forms.Label();
             ((System.ComponentModel.ISupportInitialize)(this.nudSusv)).BeginInit();
@@ -262,7 +263,7 @@ namespace elDiag
             // rbHour1
             // 
             this.rbHour1.AutoSize = true;
-            this.rbHour1.Location = new System.Drawing.Point(254, 238);
+            this.rbHour1.Location = new System.Drawing.Point(93, 3);
             this.rbHour1.Name = "rbHour1";
             this.rbHour1.Size = new System.Drawing.Size(46, 17);
             this.rbHour1.TabIndex = 21;
@@ -273,7 +274,7 @@ namespace elDiag
             // rbMinute1
             // 
             this.rbMinute1.AutoSize = true;
-            this.rbMinute1.Location = new System.Drawing.Point(208, 238);
+            this.rbMinute1.Location = new System.Drawing.Point(47, 3);
             this.rbMinute1.Name = "rbMinute1";
             this.rbMinute1.Size = new System.Drawing.Size(41, 17);
             this.rbMinute1.TabIndex = 20;
@@ -285,7 +286,7 @@ namespace elDiag
             // 
             this.rbSecond1.AutoSize = true;
             this.rbSecond1.Checked = true;
-            this.rbSecond1.Location = new System.Drawing.Point(161, 238);
+            this.rbSecond1.Location = new System.Drawing.Point(0, 3);
             this.rbSecond1.Name = "rbSecond1";
             this.rbSecond1.Size = new System.Drawing.Size(42, 17);
             this.rbSecond1.TabIndex = 19;
@@ -293,6 +294,16 @@ namespace elDiag
             this.rbSecond1.Text = "sec";
             this.rbSecond1.UseVisualStyleBackColor = true;
             this.rbSecond1.CheckedChanged += new System.EventHandler(this.rbSecond1_CheckedChanged);
+            // 
+            // pTempLoggingInterval
+            // 
+            this.pTempLoggingInterval.Controls.Add(this.rbHour1);
+            this.pTempLoggingInterval.Controls.Add(this.rbMinute1);
+            this.pTempLoggingInterval.Controls.Add(this.rbSecond1);
+            this.pTempLoggingInterval.Location = new System.Drawing.Point(161, 235);
+            this.pTempLoggingInterval.Name = "pTempLoggingInterval";
+            this.pTempLoggingInterval.Size = new System.Drawing.Size(141, 21);
+            this.pTempLoggingInterval.TabIndex = 19;
             // 
             // nudTempLoggingInterval
             // 
@@ -332,9 +343,7 @@ namespace elDiag
             this.BackColor = System.Drawing.SystemColors.Control;
             this.ClientSize = new System.Drawing.Size(380, 303);
             this.Controls.Add(this.label3);
-            this.Controls.Add(this.rbHour1);
-            this.Controls.Add(this.rbMinute1);
-            this.Controls.Add(this.rbSecond1);
+            this.Controls.Add(this.pTempLoggingInterval);
             this.Controls.Add(this.nudTempLoggingInterval);
             this.Controls.Add(this.label2);
             this.Controls.Add(this.bPathTempLogging);
@@ -396,6 +405,7 @@ namespace elDiag
         private System.Windows.Forms.RadioButton rbHour1;
         private System.Windows.Forms.RadioButton rbMinute1;
         private System.Windows.Forms.RadioButton rbSecond1;
+        private System.Windows.Forms.Panel pTempLoggingInterval;
         private System.Windows.Forms.NumericUpDown nudTempLoggingInterval;
         private System.Windows.Forms.Label label3;
     }

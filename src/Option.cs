@@ -6,6 +6,10 @@ namespace elDiag
 {
     public partial class Option:Form
     {
+        // The unit chosen for each interval; Save writes them to the settings.
+        private string autoReportIntervalType = Properties.Settings.Default.AutoReportIntervalType;
+        private string temperatureLoggingIntervalType = Properties.Settings.Default.TemperatureLoggingIntervalType;
+
         public Option()
         {
             InitializeComponent();
@@ -83,7 +87,7 @@ namespace elDiag
         private void bPathCmos_Click(object sender, EventArgs e)
         {
             fbdCmos.SelectedPath = tbPathCmos.Text;
-            FolderBrowserDialog dialog = new FolderBrowserDialog();
+            FolderBrowserDialog dialog = fbdCmos;
             DialogResult result = dialog.ShowDialog(this);
             if (result == DialogResult.OK)
             {
@@ -105,7 +109,9 @@ namespace elDiag
             Properties.Settings.Default.AutoReportEnable = cbAutoReport.Checked;
             // The control's range tops out at 60, so the value always fits in Int16.
             Properties.Settings.Default.AutoReportInterval = Convert.ToInt16(nudAutoReportInterval.Value);
+            Properties.Settings.Default.AutoReportIntervalType = autoReportIntervalType;
             Properties.Settings.Default.TemperatureLoggingInterval = Convert.ToInt16(nudTempLoggingInterval.Value);
+            Properties.Settings.Default.TemperatureLoggingIntervalType = temperatureLoggingIntervalType;
             Properties.Settings.Default.TemperatureLoggingIntervalPath = tbPathTemperatureLogging.Text;
             Properties.Settings.Default.Save();
             if (!Directory.Exists(tbPathCmos.Text)) bPathCmos.PerformClick();
@@ -114,25 +120,25 @@ namespace elDiag
         }
 
         /// <summary>
-        /// Second-based auto reporting allows no interval below 10. The type is written to the
-        /// settings object right away but only persisted by Save.
+        /// Second-based auto reporting allows no interval below 10. The type is kept in the form
+        /// until Save writes it to the settings.
         /// </summary>
         private void rbSecond_CheckedChanged(object sender, EventArgs e)
         {
             nudAutoReportInterval.Minimum = 10;
-            Properties.Settings.Default.AutoReportIntervalType = ((RadioButton)sender).Text;
+            autoReportIntervalType = ((RadioButton)sender).Text;
         }
 
         private void rbHour_CheckedChanged(object sender, EventArgs e)
         {
             nudAutoReportInterval.Minimum = 1;
-            Properties.Settings.Default.AutoReportIntervalType = ((RadioButton)sender).Text;
+            autoReportIntervalType = ((RadioButton)sender).Text;
         }
 
         private void rbMinute_CheckedChanged(object sender, EventArgs e)
         {
             nudAutoReportInterval.Minimum = 1;
-            Properties.Settings.Default.AutoReportIntervalType = ((RadioButton)sender).Text;
+            autoReportIntervalType = ((RadioButton)sender).Text;
         }
 
         private void cbAutoReport_CheckedChanged(object sender, EventArgs e)
@@ -152,26 +158,27 @@ namespace elDiag
         /// </summary>
         private void rbSecond1_CheckedChanged(object sender, EventArgs e)
         {
-            nudTempLoggingInterval.Minimum = 5;
-            Properties.Settings.Default.TemperatureLoggingIntervalType = "sec";
+            // Also runs when the button is cleared; then a minute or hour value must not be lifted to 5.
+            nudTempLoggingInterval.Minimum = rbSecond1.Checked ? 5 : 1;
+            temperatureLoggingIntervalType = "sec";
         }
 
         private void rbMinute1_CheckedChanged(object sender, EventArgs e)
         {
             nudTempLoggingInterval.Minimum = 1;
-            Properties.Settings.Default.TemperatureLoggingIntervalType = "min";
+            temperatureLoggingIntervalType = "min";
         }
 
         private void rbHour1_CheckedChanged(object sender, EventArgs e)
         {
             nudTempLoggingInterval.Minimum = 1;
-            Properties.Settings.Default.TemperatureLoggingIntervalType = "hour";
+            temperatureLoggingIntervalType = "hour";
         }
 
         private void bPathTempLogging_Click(object sender, EventArgs e)
         {
             fbdCmos.SelectedPath = tbPathTemperatureLogging.Text;
-            FolderBrowserDialog dialog = new FolderBrowserDialog();
+            FolderBrowserDialog dialog = fbdCmos;
             DialogResult result = dialog.ShowDialog(this);
             if (result == DialogResult.OK)
             {

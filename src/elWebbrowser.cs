@@ -47,11 +47,13 @@ namespace elDiag
             {
                 // A missing file or an empty FileToOpen falls through to here. Cancelling the
                 // picker leaves the browser blank.
-                OpenFileDialog dialog = new OpenFileDialog();
-                dialog.InitialDirectory = Directory.GetCurrentDirectory();
-                if (dialog.ShowDialog() == DialogResult.OK)
+                using (OpenFileDialog dialog = new OpenFileDialog())
                 {
-                    this.WebPage.Navigate(dialog.FileName);
+                    dialog.InitialDirectory = Directory.GetCurrentDirectory();
+                    if (dialog.ShowDialog() == DialogResult.OK)
+                    {
+                        this.WebPage.Navigate(dialog.FileName);
+                    }
                 }
             }
         }

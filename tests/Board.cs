@@ -90,9 +90,10 @@ namespace elDiag.Tests
         }
 
         /// <summary>
-        /// Opens Setup from the menu; once the dialog shows, changes its fields and presses Save.
+        /// Opens Setup from the menu; once the dialog shows, changes its fields and presses Save,
+        /// or closes it unsaved.
         /// </summary>
-        public static void Setup(FormHWMonitor f, Action<Option> change)
+        public static void Setup(FormHWMonitor f, Action<Option> change, bool save = true)
         {
             using (Timer t = new Timer { Interval = 200 })
             {
@@ -103,7 +104,10 @@ namespace elDiag.Tests
                         return;
                     t.Stop();
                     change(o);
-                    Find<Button>(o, "bSave").PerformClick();
+                    if (save)
+                        Find<Button>(o, "bSave").PerformClick();
+                    else
+                        o.Close();
                 };
                 t.Start();
                 f.MainMenuStrip.Items["miSetup"].PerformClick();

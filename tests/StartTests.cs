@@ -78,5 +78,38 @@ namespace elDiag.Tests
                 Assert.True(Properties.Settings.Default.AutoReportEnable);
             }
         }
+
+        [Fact]
+        public void SetupShowsBothStoredUnitsAndKeepsTheLoggingInterval()
+        {
+            Properties.Settings.Default.AutoReportIntervalType = "min";
+            Properties.Settings.Default.TemperatureLoggingIntervalType = "min";
+            Properties.Settings.Default.TemperatureLoggingInterval = 2;
+            using (FormHWMonitor f = Board.Open())
+            {
+                bool minutes = false;
+                Board.Setup(f, o => minutes = Board.Find<RadioButton>(o, "rbMinute").Checked
+                    && Board.Find<RadioButton>(o, "rbMinute1").Checked);
+                Assert.True(minutes);
+                Assert.Equal(2, Properties.Settings.Default.TemperatureLoggingInterval);
+            }
+        }
+
+        [Fact]
+        public void SetupClosedUnsavedKeepsTheIntervalTypes()
+        {
+            Properties.Settings.Default.AutoReportIntervalType = "min";
+            Properties.Settings.Default.TemperatureLoggingIntervalType = "min";
+            using (FormHWMonitor f = Board.Open())
+            {
+                Board.Setup(f, o =>
+                {
+                    Board.Find<RadioButton>(o, "rbSecond").Checked = true;
+                    Board.Find<RadioButton>(o, "rbSecond1").Checked = true;
+                }, false);
+                Assert.Equal("min", Properties.Settings.Default.AutoReportIntervalType);
+                Assert.Equal("min", Properties.Settings.Default.TemperatureLoggingIntervalType);
+            }
+        }
     }
 }
