@@ -87,11 +87,10 @@ namespace elDiag
         private void bPathCmos_Click(object sender, EventArgs e)
         {
             fbdCmos.SelectedPath = tbPathCmos.Text;
-            FolderBrowserDialog dialog = fbdCmos;
-            DialogResult result = dialog.ShowDialog(this);
+            DialogResult result = fbdCmos.ShowDialog(this);
             if (result == DialogResult.OK)
             {
-                tbPathCmos.Text = dialog.SelectedPath;
+                tbPathCmos.Text = fbdCmos.SelectedPath;
             }
         }
 
@@ -178,11 +177,10 @@ namespace elDiag
         private void bPathTempLogging_Click(object sender, EventArgs e)
         {
             fbdCmos.SelectedPath = tbPathTemperatureLogging.Text;
-            FolderBrowserDialog dialog = fbdCmos;
-            DialogResult result = dialog.ShowDialog(this);
+            DialogResult result = fbdCmos.ShowDialog(this);
             if (result == DialogResult.OK)
             {
-                tbPathTemperatureLogging.Text = dialog.SelectedPath;
+                tbPathTemperatureLogging.Text = fbdCmos.SelectedPath;
             }
         }
     }
